@@ -1,0 +1,6 @@
+public enum MatchEndType
+{ 
+    empty,
+    victory,
+    defeat
+};

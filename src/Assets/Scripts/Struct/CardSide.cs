@@ -1,0 +1,6 @@
+public enum CardSide
+{
+    empty,
+    shirt,
+    face
+};
