@@ -1,0 +1,6 @@
+namespace AURORS_kernel
+{
+    public enum ENTITY_ON_FIELD_LOCATION_TYPE
+    {
+    }
+}
