@@ -81,10 +81,11 @@ public static class Program
     public static void sendEvent(GameObject canvas, string line)
     {
         string[] words = line.Split(' ', 2);
-        GameObject target = find(canvas.transform, words[1]);
+        string name = words.Length > 1 ? words[1] : "";
+        GameObject target = find(canvas.transform, name);
         if (target == null)
         {
-            Console.WriteLine("No shown object is named " + words[1]);
+            Console.WriteLine("No shown object is named " + name);
         }
         else if (words[0] == "click")
         {

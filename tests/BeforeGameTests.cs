@@ -32,6 +32,8 @@ public class BeforeGameTests
     [Fact]
     public void selectingADeckShowsItsInfoAndCards()
     {
+        Program.sendEvent(canvas, "");
+        Program.sendEvent(canvas, "click");
         Program.sendEvent(canvas, "click " + firstDeck);
 
         Assert.NotNull(shown("Border", firstDeck));
