@@ -1,21 +1,63 @@
 // Stand-in for the game's matchmaking server, which is not rebuilt here: it pairs the players who ask for an opponent.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.WebSockets;
+using System.Text;
 using System.Threading;
-using WebSocketSharp;
-using WebSocketSharp.Server;
 using AURORS_kernel;
 
 namespace MatchmakingServer
 {
-    public class Matchmaking : WebSocketBehavior
+    public class Matchmaking
     {
         static List<Matchmaking> waitingPlayers = new List<Matchmaking>();
+        WebSocket webSocket;
         Guid userId;
 
-        protected override void OnMessage(MessageEventArgs e)
+        public Matchmaking(WebSocket webSocket)
         {
-            MATCHMAKING matchmaking = JSON.deserialize<MATCHMAKING>(e.Data);
+            this.webSocket = webSocket;
+        }
+        public async void receive()
+        {
+            byte[] buffer = new byte[4096];
+            try
+            {
+                while (true)
+                {
+                    MemoryStream message = new MemoryStream();
+                    WebSocketReceiveResult result;
+                    do
+                    {
+                        result = await webSocket.ReceiveAsync(buffer, CancellationToken.None);
+                        message.Write(buffer, 0, result.Count);
+                    }
+                    while (!result.EndOfMessage);
+
+                    if (result.MessageType == WebSocketMessageType.Close)
+                    {
+                        await webSocket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, null, CancellationToken.None);
+                        return;
+                    }
+                    onMessage(Encoding.UTF8.GetString(message.ToArray()));
+                }
+            }
+            catch (WebSocketException)
+            {
+            }
+            finally
+            {
+                lock (waitingPlayers)
+                {
+                    waitingPlayers.Remove(this);
+                }
+            }
+        }
+        void onMessage(string value)
+        {
+            MATCHMAKING matchmaking = JSON.deserialize<MATCHMAKING>(value);
             if (matchmaking.operationType != MATCHMAKING_OPERATION_TYPE.INSERT)
             {
                 return;
@@ -36,13 +78,6 @@ namespace MatchmakingServer
             opponent.sendOpponentFound(userId, true);
             sendOpponentFound(opponent.userId, false);
         }
-        protected override void OnClose(CloseEventArgs e)
-        {
-            lock (waitingPlayers)
-            {
-                waitingPlayers.Remove(this);
-            }
-        }
         void sendOpponentFound(Guid enemyId, bool firstGameToClient)
         {
             MATCHMAKING matchmaking = new MATCHMAKING();
@@ -51,7 +86,7 @@ namespace MatchmakingServer
             matchmaking.enemyId = enemyId;
             matchmaking.firstGameToClient = firstGameToClient;
 
-            Send(JSON.serialize(matchmaking));
+            webSocket.SendAsync(Encoding.UTF8.GetBytes(JSON.serialize(matchmaking)), WebSocketMessageType.Text, true, CancellationToken.None);
         }
     }
 
@@ -64,11 +99,19 @@ namespace MatchmakingServer
         }
         public static void start(string address)
         {
-            Uri uri = new Uri(address);
-            WebSocketServer server = new WebSocketServer(uri.GetLeftPart(UriPartial.Authority));
-            server.AddWebSocketService<Matchmaking>(uri.AbsolutePath);
-            server.Start();
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add(address.Replace("ws://", "http://") + "/");
+            listener.Start();
+            accept(listener);
             Console.WriteLine("Matchmaking server at " + address);
+        }
+        static async void accept(HttpListener listener)
+        {
+            while (true)
+            {
+                HttpListenerContext context = await listener.GetContextAsync();
+                new Matchmaking((await context.AcceptWebSocketAsync(null)).WebSocket).receive();
+            }
         }
     }
 }
